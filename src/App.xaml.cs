@@ -39,14 +39,18 @@ namespace FirmwareUpdate
 
 
                 Internationalization.Instance.Initialize();
+
+                // Defaults; a --device or --extra argument on the command line overrides them.
+                CheckVersion.device_type = "Cyvizo";
+                CheckVersion.extra = "wired";
          
                 for (int i = 0; i < e.Args.Length; i++)
                 {
                     var arg = e.Args[i].Replace("--", "");
                     var cmd = arg.Split('=')[0];
-                    // Value ends at any second '='. An argument without '=' throws here, which
-                    // skips remaining arguments and the overrides below.
-                    string value = arg.Split('=')[1];
+                    // Value is everything after the first '='. An argument without '=' throws here,
+                    // which skips the remaining arguments.
+                    string value = arg.Split(new[] { '=' }, 2)[1];
                     switch (cmd)
                     {
                         case "device":
@@ -64,11 +68,6 @@ namespace FirmwareUpdate
 
                 }
               
-                // Overrides any device or extra argument, so only device_path from the command
-                // line persists.
-                CheckVersion.device_type = "Cyvizo";
-                CheckVersion.extra = "wired";
-                
             }
             catch (Exception)
             {
