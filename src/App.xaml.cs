@@ -26,6 +26,7 @@ namespace FirmwareUpdate
             if (!_mutex.WaitOne(0, false))
             {
                 Application.Current.Shutdown();
+                return;
             }
             base.OnStartup(e);
         }
@@ -38,8 +39,6 @@ namespace FirmwareUpdate
             {
 
 
-                Internationalization.Instance.Initialize();
-
                 // Defaults; a --device or --extra argument on the command line overrides them.
                 CheckVersion.device_type = "Cyvizo";
                 CheckVersion.extra = "wired";
@@ -48,8 +47,11 @@ namespace FirmwareUpdate
                 {
                     var arg = e.Args[i].Replace("--", "");
                     var cmd = arg.Split('=')[0];
-                    // Value is everything after the first '='. An argument without '=' throws here,
-                    // which skips the remaining arguments.
+                    // Value is everything after the first '='. An argument without '=' is skipped.
+                    if (!arg.Contains("="))
+                    {
+                        continue;
+                    }
                     string value = arg.Split(new[] { '=' }, 2)[1];
                     switch (cmd)
                     {
@@ -67,7 +69,8 @@ namespace FirmwareUpdate
                     }
 
                 }
-              
+
+                Internationalization.Instance.Initialize();
             }
             catch (Exception)
             {
